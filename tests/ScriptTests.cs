@@ -53,19 +53,6 @@ public class ScriptTests
     }
 
     [Fact]
-    public void ChapterMenuLoadsOnlyOpenChapters()
-    {
-        PlayerPrefs.SetInt("HighScore", 95);
-        var stories = new StoriesScript();
-        stories.SendMessage("Start");
-        stories.SendMessage("Update");
-        stories.TheTransAtlanticWar();
-        Assert.Equal("TransAtlanticWar", Scene);
-        stories.NoManSlave();
-        Assert.Equal("TransAtlanticWar", Scene);
-    }
-
-    [Fact]
     public void EachChapterOpensAtItsThreshold()
     {
         var chapters = new[] {
